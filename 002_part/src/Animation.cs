@@ -1,0 +1,20 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Shares its name with the engine's Animation type, so the engine type is fully qualified.
+/// </summary>
+[Serializable]
+public class Animation : MonoBehaviour
+{
+    public virtual void Animationstoping()
+    {
+        // Acts only on the clip named "Animisim".
+        GetComponent<UnityEngine.Animation>().Stop("Animisim");
+    }
+
+    public virtual void Animationplaying()
+    {
+        GetComponent<UnityEngine.Animation>().Play("Animisim");
+    }
+}

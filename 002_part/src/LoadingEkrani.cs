@@ -1,0 +1,76 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+
+[Serializable]
+public class LoadingEkrani : MonoBehaviour
+{
+    [NonSerialized]
+    private static LoadingEkrani instance;
+
+    public RawImage panel;
+
+    public Text yazi;
+
+    public float animasyonHizi;
+
+    private AsyncOperation loadingIslemi;
+
+    public LoadingEkrani()
+    {
+        animasyonHizi = 1.25f;
+    }
+
+    /// <summary>
+    /// Creates the loading screen from Resources on first use and keeps it across scene changes, so
+    /// one instance serves every load.
+    /// </summary>
+    public static void LevelYukle(string levelAdi)
+    {
+        if (instance == null)
+        {
+            instance = (LoadingEkrani)UnityEngine.Object.Instantiate<GameObject>((GameObject)Resources.Load("LoadingEkrani", typeof(GameObject))).GetComponent(typeof(LoadingEkrani));
+            UnityEngine.Object.DontDestroyOnLoad(instance.gameObject);
+        }
+        instance.gameObject.SetActive(true);
+        // Activation is held back so the new scene does not appear until the fade-in has fully
+        // covered the screen.
+        instance.loadingIslemi = Application.LoadLevelAsync(levelAdi);
+        instance.loadingIslemi.allowSceneActivation = false;
+    }
+
+    public virtual void Awake()
+    {
+        Color panelRengi = panel.color;
+        panelRengi.a = 0;
+        panel.color = panelRengi;
+        Color yaziRengi = yazi.color;
+        yaziRengi.a = 0;
+        yazi.color = yaziRengi;
+    }
+
+    public virtual void Update()
+    {
+        // Progress is 0 to 1 and is padded to three digits, e.g. 0.45 shows "045".
+        yazi.text = "Yukleniyor %" + (loadingIslemi.progress * 100).ToString("000");
+        if (loadingIslemi.isDone)
+        {
+            gameObject.SetActive(false);
+        }
+        else
+        {
+            Color panelRengi = panel.color;
+            // At 1.25 per second the panel goes from alpha 0 to 1 in 0.8 seconds.
+            panelRengi.a = panel.color.a + animasyonHizi * Time.deltaTime;
+            panel.color = panelRengi;
+            Color yaziRengi = yazi.color;
+            yaziRengi.a = yazi.color.a + animasyonHizi * Time.deltaTime;
+            yazi.color = yaziRengi;
+            // Once the panel is fully opaque the held-back scene switch is released.
+            if (!(panel.color.a < 1))
+            {
+                loadingIslemi.allowSceneActivation = true;
+            }
+        }
+    }
+}
