@@ -33,15 +33,22 @@ public class JobTests
     }
 
     [Fact]
-    public void MenuFollowsTheSavedLanguageInTheNextFrame()
+    public void MenuLanguageButtonsSwitchTheMenuInTheNextFrameAndLaterScreens()
     {
         MenuLanguage menu = Scene.Build<MenuLanguage>("Menu");
         Host.Frame();
         Assert.Equal(MenuTurkish, Scene.Texts(menu));
 
-        PlayerPrefs.SetInt("Language", 1);
+        menu.LanguageEnglish();
         Host.Frame();
         Assert.Equal(MenuEnglish, Scene.Texts(menu));
+        GarageLanguage garage = Scene.Build<GarageLanguage>("Garage");
+        Host.Frame();
+        Assert.Equal("Paint", garage.ButtonPaint.text);
+
+        menu.LanguageTurkish();
+        Host.Frame();
+        Assert.Equal(MenuTurkish, Scene.Texts(menu));
     }
 
     [Fact]

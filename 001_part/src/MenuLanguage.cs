@@ -116,4 +116,20 @@ public class MenuLanguage : MonoBehaviour
 
     }
 
+    /// <summary>
+    /// Called by the settings menu's Turkish button. The menu follows in the next frame.
+    /// </summary>
+    public void LanguageTurkish()
+    {
+        PlayerPrefs.SetInt("Language", 0);
+    }
+
+    /// <summary>
+    /// Called by the settings menu's English button.
+    /// </summary>
+    public void LanguageEnglish()
+    {
+        PlayerPrefs.SetInt("Language", 1);
+    }
+
 }
