@@ -234,6 +234,10 @@ public class JobTests
         typeof(LoadedLevelJava).GetMethod(button).Invoke(buttons, null);
         Assert.Equal(1, Time.timeScale);
         Assert.False(AudioListener.pause);
+        Time.timeScale = 0;
+        typeof(LoadedLevelJava).GetMethod(button).Invoke(buttons, null);
+        Assert.Equal(0, Time.timeScale);
+        Time.timeScale = 1;
         Play(60);
         Assert.Equal(scene, Application.loadedLevelName);
     }
