@@ -116,12 +116,13 @@ namespace UnityEngine
                 {
                     foreach (FieldInfo field in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     {
-                        int index = components.IndexOf(field.GetValue(c) as Component);
+                        object value = field.GetValue(c);
+                        int index = components.IndexOf(value as Component);
                         if (index >= 0)
                         {
                             field.SetValue(c, copy.components[index]);
                         }
-                        else if (ReferenceEquals(field.GetValue(c), this))
+                        else if (ReferenceEquals(value, this))
                         {
                             field.SetValue(c, copy);
                         }
