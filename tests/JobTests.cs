@@ -287,10 +287,13 @@ public class JobTests
         Assert.Equal("Yukleniyor %100", screen.yazi.text);
         Assert.False(screen.gameObject.activeSelf);
 
-        // Kept across the switch, the one screen serves the next load.
+        // Kept across the switch, the one screen serves the next load, fading in from transparent again.
         LoadingEkrani.LevelYukle("Sunny");
         Assert.Same(screen, Scene.Find<LoadingEkrani>().Single());
-        Play(3);
+        Host.Frame(0.4f);
+        Assert.Equal(0.5f, screen.panel.color.a, 3);
+        Assert.Equal("Garage0", Application.loadedLevelName);
+        Play(60);
         Assert.Equal("Sunny", Application.loadedLevelName);
     }
 

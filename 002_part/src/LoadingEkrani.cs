@@ -33,6 +33,8 @@ public class LoadingEkrani : MonoBehaviour
             UnityEngine.Object.DontDestroyOnLoad(instance.gameObject);
         }
         instance.gameObject.SetActive(true);
+        // Awake runs once, so each load starts the fade from transparent here.
+        instance.Awake();
         // Activation is held back so the new scene does not appear until the fade-in has fully
         // covered the screen.
         instance.loadingIslemi = Application.LoadLevelAsync(levelAdi);
