@@ -29,8 +29,8 @@ public class LoadingEkrani : MonoBehaviour
     {
         if (instance == null)
         {
-            instance = (LoadingEkrani)UnityEngine.Object.Instantiate<GameObject>((GameObject)Resources.Load("LoadingEkrani", typeof(GameObject))).GetComponent(typeof(LoadingEkrani));
-            UnityEngine.Object.DontDestroyOnLoad(instance.gameObject);
+            instance = Instantiate(Resources.Load<GameObject>("LoadingEkrani")).GetComponent<LoadingEkrani>();
+            DontDestroyOnLoad(instance.gameObject);
         }
         instance.gameObject.SetActive(true);
         // Awake runs once, so each load starts the fade from transparent here.

@@ -78,9 +78,9 @@ namespace UnityEngine
             Host.objects.Remove(asset as GameObject);
         }
 
-        public static Object Load(string path, Type systemTypeInstance)
+        public static T Load<T>(string path) where T : Object
         {
-            return assets.TryGetValue(path, out Object asset) && systemTypeInstance.IsInstanceOfType(asset) ? asset : null;
+            return assets.TryGetValue(path, out Object asset) ? asset as T : null;
         }
     }
 
