@@ -63,13 +63,13 @@ public class LoadingEkrani : MonoBehaviour
         {
             Color panelRengi = panel.color;
             // At 1.25 per second the panel goes from alpha 0 to 1 in 0.8 seconds.
-            panelRengi.a = panel.color.a + animasyonHizi * Time.deltaTime;
+            panelRengi.a += animasyonHizi * Time.deltaTime;
             panel.color = panelRengi;
             Color yaziRengi = yazi.color;
-            yaziRengi.a = yazi.color.a + animasyonHizi * Time.deltaTime;
+            yaziRengi.a += animasyonHizi * Time.deltaTime;
             yazi.color = yaziRengi;
             // Once the panel is fully opaque the held-back scene switch is released.
-            if (!(panel.color.a < 1))
+            if (panel.color.a >= 1)
             {
                 loadingIslemi.allowSceneActivation = true;
             }
