@@ -12,14 +12,9 @@ public class LoadingEkrani : MonoBehaviour
 
     public Text yazi;
 
-    public float animasyonHizi;
+    public float animasyonHizi = 1.25f;
 
     private AsyncOperation loadingIslemi;
-
-    public LoadingEkrani()
-    {
-        animasyonHizi = 1.25f;
-    }
 
     /// <summary>
     /// Creates the loading screen from Resources on first use and keeps it across scene changes, so
