@@ -1,10 +1,8 @@
-using System;
 using UnityEngine;
 
 /// <summary>
 /// Shares its name with the engine's Animation type, so the engine type is fully qualified.
 /// </summary>
-[Serializable]
 public class Animation : MonoBehaviour
 {
     public virtual void Animationstoping()

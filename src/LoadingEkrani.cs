@@ -1,11 +1,8 @@
-using System;
 using UnityEngine;
 using UnityEngine.UI;
 
-[Serializable]
 public class LoadingEkrani : MonoBehaviour
 {
-    [NonSerialized]
     private static LoadingEkrani instance;
 
     public RawImage panel;
