@@ -5,13 +5,13 @@ using UnityEngine;
 /// </summary>
 public class Animation : MonoBehaviour
 {
-    public virtual void Animationstoping()
+    public void Animationstoping()
     {
         // Acts only on the clip named "Animisim".
         GetComponent<UnityEngine.Animation>().Stop("Animisim");
     }
 
-    public virtual void Animationplaying()
+    public void Animationplaying()
     {
         GetComponent<UnityEngine.Animation>().Play("Animisim");
     }

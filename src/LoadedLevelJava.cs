@@ -13,7 +13,7 @@ public class LoadedLevelJava : MonoBehaviour {
 	/// Each loader starts the load first, then restores time scale and unpauses audio, so a paused
 	/// race resumes normally while the loading screen fades in.
 	/// </summary>
-	public virtual void LoadLevelMenu () {
+	public void LoadLevelMenu () {
 		if(birkez)
 		{
 			LoadingEkrani.LevelYukle("Menu");
@@ -25,7 +25,7 @@ public class LoadedLevelJava : MonoBehaviour {
 		}
 		
 	}
-	public virtual void LoadLevelGarage () {
+	public void LoadLevelGarage () {
 		if(birkez)
 		{
 			
@@ -37,7 +37,7 @@ public class LoadedLevelJava : MonoBehaviour {
 		}
 
 	}
-	public virtual void LoadLevelGarage1 () {
+	public void LoadLevelGarage1 () {
 
 
 		if(birkez)
@@ -50,7 +50,7 @@ public class LoadedLevelJava : MonoBehaviour {
 			birkez=false;
 		}
 	}
-	public virtual void LoadLevelGarage2 () {
+	public void LoadLevelGarage2 () {
 
 
 		
@@ -66,7 +66,7 @@ public class LoadedLevelJava : MonoBehaviour {
 
 		}
 	}
-	public virtual void LoadLevelSunny () {
+	public void LoadLevelSunny () {
 		
 
 
@@ -82,7 +82,7 @@ public class LoadedLevelJava : MonoBehaviour {
 		}
 		
 	}
-	public virtual void LoadLevelRainy () {
+	public void LoadLevelRainy () {
 
 		if(birkez)
 		{
@@ -96,7 +96,7 @@ public class LoadedLevelJava : MonoBehaviour {
 		}
 
 	}
-	public virtual void LoadLevelSunSet () {
+	public void LoadLevelSunSet () {
 		
 
 		
@@ -111,7 +111,7 @@ public class LoadedLevelJava : MonoBehaviour {
 			
 		}
 	}
-	public virtual void LoadLevelSnowy () {
+	public void LoadLevelSnowy () {
 
 		
 		
@@ -132,7 +132,7 @@ public class LoadedLevelJava : MonoBehaviour {
 	/// <summary>
 	/// Quits the application; in the editor this call has no effect.
 	/// </summary>
-	public virtual void Exit () {
+	public void Exit () {
 		Application.Quit();
 	}
 }

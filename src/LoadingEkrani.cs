@@ -33,7 +33,7 @@ public class LoadingEkrani : MonoBehaviour
         instance.loadingIslemi.allowSceneActivation = false;
     }
 
-    public virtual void Awake()
+    public void Awake()
     {
         Color panelRengi = panel.color;
         panelRengi.a = 0;
@@ -43,7 +43,7 @@ public class LoadingEkrani : MonoBehaviour
         yazi.color = yaziRengi;
     }
 
-    public virtual void Update()
+    public void Update()
     {
         // Progress is 0 to 1 and is padded to three digits, e.g. 0.45 shows "045".
         yazi.text = "Yukleniyor %" + (loadingIslemi.progress * 100).ToString("000");
